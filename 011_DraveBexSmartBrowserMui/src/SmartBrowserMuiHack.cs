@@ -1,0 +1,6 @@
+namespace DraveBex.SmartBrowser.Mui;
+
+public class SmartBrowserMuiHack
+{
+    // Empty
+}
