@@ -2,6 +2,7 @@ using System.Reflection;
 using System.Text;
 using System.Xaml;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Forms;

@@ -1,7 +1,3 @@
-using DraveBex.CommonControls.Local;
-using DraveBex.CommonControls.UI.ItemSelection.Statistics;
-using DraveBex.Repository;
-using DraveBex.Wpf.Styles.Helper;
 using System.Windows;
 
 namespace DraveBex.CommonControls.UI.ItemsSelection
