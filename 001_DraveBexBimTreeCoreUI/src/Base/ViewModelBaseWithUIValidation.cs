@@ -1,0 +1,3 @@
+namespace DraveBex.Wpf.Extensions.Base;
+
+public class ViewModelBaseWithUIValidation : ViewModelBase { }

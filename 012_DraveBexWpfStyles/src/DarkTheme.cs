@@ -1,0 +1,3 @@
+namespace DraveBex.Wpf.Styles;
+
+class DarkTheme : IThemeResources { }

@@ -1,0 +1,6 @@
+namespace DraveBex.Wpf.Styles;
+
+/// <summary>
+/// The resources of one theme.
+/// </summary>
+interface IThemeResources { }

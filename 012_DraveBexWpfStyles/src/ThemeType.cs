@@ -1,0 +1,7 @@
+namespace DraveBex.Wpf.Styles;
+
+enum ThemeType
+{
+	Light,
+	Dark
+}
