@@ -1,0 +1,7 @@
+namespace DraveBex.Revit.InsertElements;
+
+public class Definition
+{
+    public string Id { get; set; }
+    public int VersionMajor { get; set; }
+}
