@@ -1,5 +1,4 @@
 using Autodesk.Revit.UI;
-using DraveBex.Revit.SmartDetails.DataAccess.FamilyInfo;
 using DraveBex.Revit.SmartDetails.DataStorage;
 using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.DB;
@@ -8,11 +7,6 @@ using DraveBex.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using Ac.Mui;
 using DraveBex.Revit.MenuBuilder;
 using DraveBex.Utilities.AppDomainUtils;
-using DraveBex.Utilities.Logging;
-using DraveBex.Utilities.UpdateServices;
-using DraveBex.Utilities.TestRun;
-using DraveBex.Revit.Services;
-using DraveBex.Utilities.AppDomainUtils.LWProxy;
 using DraveBex.Utilities;
 using DraveBex.Revit.SmartDetails.Commands;
 

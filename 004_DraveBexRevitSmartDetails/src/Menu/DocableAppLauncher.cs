@@ -6,9 +6,9 @@ using Autodesk.Revit.UI;
 using DraveBex.Revit.SmartDetails.Commands;
 using Ac.AppApi.v3_0_2.Models.Menu;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using Ac.AppApi.v3_0_2.Controllers.Interfaces;
 using DraveBex.Revit.SmartDetails.Properties;
-using DraveBex.Utilities.TestRun;
 using DraveBex.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 
 namespace DraveBex.Revit.SmartDetails.Menu

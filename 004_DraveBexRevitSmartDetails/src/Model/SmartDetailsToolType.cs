@@ -1,0 +1,8 @@
+namespace DraveBex.Revit.FramingExtensions4D.Forms.SmartDetails.Model
+{
+    public enum SmartDetailsToolType
+    {
+        SmartDetails,
+        MepHangers
+    }
+}
