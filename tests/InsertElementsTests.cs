@@ -123,12 +123,13 @@ public class InsertElementsTests : IDisposable
         Core.ShowPrivozaMenues = true;
 
         PulldownButton pulldown = Start(new UIControlledApplication());
-        DocableMenuGroup partner = new DocableAppLauncher().CreateDocableAplicationMenus(new UIApplication()).MenuGroups.Last();
+        DocableMenuGroup partner = new DocableAppLauncher().CreateDocableAplicationMenus(new UIApplication()).MenuGroups[3];
 
         Assert.Equal(MainEntries.Concat(new[] { "Attach Hangers to Wall", "----", "Replace IFC Configuration", "Replace IFC Ducts",
             "Replace IFC Pipes", "----", "Create Assembly", "----", "Help", "About" }), Ribbon.Entries(pulldown));
         Assert.Equal("Privoza Menu", partner.Definition.Text);
-        Assert.Equal(new[] { "Replace IFC Configuration", "Replace IFC Ducts", "Replace IFC Pipes", "Create Assembly" }, partner.MenuItems.Select(item => item.Text));
+        Assert.Equal(new[] { "Attach Hangers to Wall", "Replace IFC Configuration", "Replace IFC Ducts", "Replace IFC Pipes", "Create Assembly" },
+            partner.MenuItems.Select(item => item.Text));
     }
 
     [Fact]
@@ -136,12 +137,13 @@ public class InsertElementsTests : IDisposable
     {
         DocableMenu menu = new DocableAppLauncher().CreateDocableAplicationMenus(new UIApplication());
 
-        Assert.Equal(new[] { "Insert Elements", "Family Browser", "Virtual Group" }, menu.MenuGroups.Select(group => group.Definition.Text));
+        Assert.Equal(new[] { "Insert Elements", "Family Browser", "Virtual Group", "Help" }, menu.MenuGroups.Select(group => group.Definition.Text));
         Assert.Equal(new[] { "Insert Elements", "Insert Gravity Points", "Insert One Gravity Point" }, menu.MenuGroups[0].MenuItems.Select(item => item.Text));
         Assert.Equal(5, menu.MenuGroups[2].MenuItems.Count);
+        Assert.Equal(new[] { "Help", "About" }, menu.MenuGroups[3].MenuItems.Select(item => item.Text));
+        Assert.All(menu.MenuGroups.Take(3).SelectMany(group => group.MenuItems), item => Assert.NotEmpty(item.ToolTip));
         Assert.All(menu.MenuGroups.SelectMany(group => group.MenuItems), item =>
         {
-            Assert.NotEmpty(item.ToolTip);
             Assert.Equal(typeof(StartUp).Assembly.Location, item.AssemblyPath);
             Assert.NotNull(typeof(StartUp).Assembly.GetType(item.ClassName));
         });

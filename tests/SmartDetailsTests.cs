@@ -31,6 +31,7 @@ public class SmartDetailsTests : IDisposable
         Assert.Equal("Smart Details", panel.Name);
         Assert.Equal(menu.MenuGroups.Select(group => string.Join("|", Texts(group))), string.Join("|", Ribbon.Entries(pulldown)).Split(new[] { "|----|" }, StringSplitOptions.None));
         Assert.Equal(menu.MenuGroups[0].MenuItems[0].ToolTip, pulldown.GetItems()[0].ToolTip);
+        Assert.Equal(new[] { "----", "Help" }, Ribbon.Entries(pulldown).Skip(Ribbon.Entries(pulldown).Count() - 2));
 
         foreach (bool enabled in new[] { true, false })
         {
@@ -66,7 +67,7 @@ public class SmartDetailsTests : IDisposable
     {
         DocableMenu menu = Menu();
 
-        Assert.Equal(new[] { "Configuration", "Create/Modify", "Delete", "Gravity Point" }, menu.MenuGroups.Select(group => group.Definition.Text));
+        Assert.Equal(new[] { "Configuration", "Create/Modify", "Delete", "Gravity Point", "Help" }, menu.MenuGroups.Select(group => group.Definition.Text));
         Assert.Equal(new[] { "Configuration", "Load Families and Schedules", "Path Configuration", "Project Family Browser" }, Texts(menu.MenuGroups[0]));
         Assert.Equal(new[] { "Insert Smart Details", "Auto Insert", "Update Elements", "Update Parameters from Host",
             "Modify, Update or Delete", "Modify and Update", "Update by Configuration" }, Texts(menu.MenuGroups[1]));
@@ -79,7 +80,7 @@ public class SmartDetailsTests : IDisposable
 
         DocableMenu menu = Menu();
 
-        Assert.Equal(new[] { "Configuration", "Create/Modify", "Delete", "IFC" }, menu.MenuGroups.Select(group => group.Definition.Text));
+        Assert.Equal(new[] { "Configuration", "Create/Modify", "Delete", "IFC", "Help" }, menu.MenuGroups.Select(group => group.Definition.Text));
         Assert.Equal(new[] { "Hanger Configuration", "Split Configurations", "Load Families and Schedules", "Path Configuration", "Project Family Browser" }, Texts(menu.MenuGroups[0]));
         Assert.Equal(new[] { "Insert Hangers", "Auto Insert", "Split Elements", "Update Elements", "Update Hanger Parameters from Host",
             "Update Hangers by Configuration", "Modify, Update or Delete", "Modify and Update" }, Texts(menu.MenuGroups[1]));

@@ -105,6 +105,7 @@ public class DocableAppLauncher : System.MarshalByRefObject, IDocableMenuCreator
             // The fallback title differs from the key name, so the displayed text comes from the
             // resource or this default.
             o20.Definition.Text = Ac.Mui.Localization.GetString("labelReplaceIfcMep","Privoza Menu");
+            o20.MenuItems.Add(o210);
             o20.MenuItems.Add(o21);
             o20.MenuItems.Add(o22);
             o20.MenuItems.Add(o23);
@@ -120,8 +121,8 @@ public class DocableAppLauncher : System.MarshalByRefObject, IDocableMenuCreator
         o6a.Definition.Text = Ac.Mui.Localization.GetString("labelHelp","Help");
         o6a.MenuItems.Add(o4);
         o6a.MenuItems.Add(o5a);
+        dm.MenuGroups.Add(o6a);
 
-        // Only the groups added to dm are part of the returned menu.
         return dm;
     }
 }

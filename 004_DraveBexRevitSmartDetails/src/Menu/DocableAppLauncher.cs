@@ -22,8 +22,8 @@ namespace DraveBex.Revit.SmartDetails.Menu
     {
         /// <summary>
         /// Adds groups in this order: Configuration, Create/Modify and Delete, then IFC when the
-        /// tool type is MEP hangers, then Gravity Point when it is Smart Details. Each item is
-        /// built and finished before its group is added to the menu.
+        /// tool type is MEP hangers, then Gravity Point when it is Smart Details, and Help last.
+        /// Each item is built and finished before its group is added to the menu.
         /// </summary>
         public DocableMenu CreateDocableAplicationMenus(UIApplication uiApp)
         {
@@ -256,9 +256,9 @@ namespace DraveBex.Revit.SmartDetails.Menu
             // This key has no fallback text.
             menuGroupHelp.Definition.Text = Localization.GetString("labelHelp");
             menuGroupHelp.MenuItems.Add(cmdHelp);
+            appMenu.MenuGroups.Add(menuGroupHelp);
             #endregion
 
-            // Returns only the groups added to appMenu.MenuGroups.
             return appMenu;
         }
 
