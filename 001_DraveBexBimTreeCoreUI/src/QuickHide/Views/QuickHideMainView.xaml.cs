@@ -30,7 +30,8 @@ public partial class QuickHideMainView : Page, IDockablePaneProvider
 
 	private void MainView_Loaded(object sender, RoutedEventArgs e)
 	{
-		if ((QuickHideRepresenterModel)this.DataContext is not null)
+		// A model with no parent view was started by SetModel already.
+		if (((QuickHideRepresenterModel)this.DataContext)?.ParentView is not null)
 		{
 			((QuickHideRepresenterModel)this.DataContext).ViewLoaded();
 		}
