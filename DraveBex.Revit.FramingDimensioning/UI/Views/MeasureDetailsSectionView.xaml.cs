@@ -10,7 +10,7 @@ using System.Windows.Media.TextFormatting;
 namespace DraveBex.Revit.FramingDimensioning.UI.Views;
 
 /// <summary>
-/// Interaction logic for MeasurementDetailsView.xaml
+/// Interaction logic for MeasureDetailsSectionView.xaml
 /// </summary>
 public partial class MeasureDetailsSectionView : UserControl
 {
