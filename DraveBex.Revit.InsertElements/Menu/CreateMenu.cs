@@ -74,71 +74,71 @@ internal class CreateMenu
 
         //main stuff
 
-        Command cicm = new Command(typeof(cInsertElements).FullName, Ac.Mui.Localization.GetString("menuItemInsertElements"), myPath, typeof(cInsertElements).FullName, null);
-        cicm.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertElementsToolTip");
-        ddb.Items.Add(cicm);
+        Command cmdInsertElements = new Command(typeof(cInsertElements).FullName, Ac.Mui.Localization.GetString("menuItemInsertElements"), myPath, typeof(cInsertElements).FullName, null);
+        cmdInsertElements.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertElementsToolTip");
+        ddb.Items.Add(cmdInsertElements);
 
         // Separators split the list into sections: inserting, family browsing, virtual groups and
         // gravity points.
         ddb.Items.Add(new Separator());
 
-		Command ccm = new Command(typeof(cFamilyBrowser).FullName, Ac.Mui.Localization.GetString("menuItemFamilyBrowser"), myPath, typeof(cFamilyBrowser).FullName, null);
-		ccm.ToolTip = Ac.Mui.Localization.GetString("menuItemFamilyBrowserTooltip");
-		ddb.Items.Add(ccm);
+		Command cmdFamilyBrowser = new Command(typeof(cFamilyBrowser).FullName, Ac.Mui.Localization.GetString("menuItemFamilyBrowser"), myPath, typeof(cFamilyBrowser).FullName, null);
+		cmdFamilyBrowser.ToolTip = Ac.Mui.Localization.GetString("menuItemFamilyBrowserTooltip");
+		ddb.Items.Add(cmdFamilyBrowser);
 
         ddb.Items.Add(new Separator());
  
-        Command cianhg = new Command(typeof(cInsertAnyAsHiddenGroup).FullName, Ac.Mui.Localization.GetString("menuItemInsertAnyAsHiddenGroup"), myPath, typeof(cInsertAnyAsHiddenGroup).FullName, null);
-        cianhg.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertAnyAsHiddenGroupToolTip");
-        ddb.Items.Add(cianhg);
+        Command cmdInsertAnyAsHiddenGroup = new Command(typeof(cInsertAnyAsHiddenGroup).FullName, Ac.Mui.Localization.GetString("menuItemInsertAnyAsHiddenGroup"), myPath, typeof(cInsertAnyAsHiddenGroup).FullName, null);
+        cmdInsertAnyAsHiddenGroup.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertAnyAsHiddenGroupToolTip");
+        ddb.Items.Add(cmdInsertAnyAsHiddenGroup);
 
-        Command civgow = new Command(typeof(cInsertVirtualGroupOnWall).FullName, Ac.Mui.Localization.GetString("menuInsertVirtualGroupOnWall"), myPath, typeof(cInsertVirtualGroupOnWall).FullName, null);
-        civgow.ToolTip = Ac.Mui.Localization.GetString("menuInsertVirtualGroupOnWallToolTip");
-        ddb.Items.Add(civgow);
+        Command cmdInsertVirtualGroupOnWall = new Command(typeof(cInsertVirtualGroupOnWall).FullName, Ac.Mui.Localization.GetString("menuInsertVirtualGroupOnWall"), myPath, typeof(cInsertVirtualGroupOnWall).FullName, null);
+        cmdInsertVirtualGroupOnWall.ToolTip = Ac.Mui.Localization.GetString("menuInsertVirtualGroupOnWallToolTip");
+        ddb.Items.Add(cmdInsertVirtualGroupOnWall);
 
-        Command cmhg = new Command(typeof(cManageHiddenGroup).FullName, Ac.Mui.Localization.GetString("menuItemManageHiddenGroup"), myPath, typeof(cManageHiddenGroup).FullName, null);
-        cmhg.ToolTip = Ac.Mui.Localization.GetString("menuItemManageHiddenGroupToolTip");
-        ddb.Items.Add(cmhg);
-        Command cshgesg = new Command(typeof(cSelectHiddenGroupElSameGroup).FullName, Ac.Mui.Localization.GetString("menuItemSelectHiddenGroupElSameGroup"), myPath, typeof(cSelectHiddenGroupElSameGroup).FullName, null);
-        cshgesg.ToolTip = Ac.Mui.Localization.GetString("menuItemSelectHiddenGroupElSameGroupToolTip");
-        ddb.Items.Add(cshgesg);
-        Command cuavg = new Command(typeof(cUpdateAllVirtualGroups).FullName, Ac.Mui.Localization.GetString("menuItemUpdateAllVirtualGroups"), myPath, typeof(cUpdateAllVirtualGroups).FullName, null);
-        cuavg.ToolTip = Ac.Mui.Localization.GetString("menuItemUpdateAllVirtualGroupsToolTip");
-        ddb.Items.Add(cuavg);
+        Command cmdManageHiddenGroup = new Command(typeof(cManageHiddenGroup).FullName, Ac.Mui.Localization.GetString("menuItemManageHiddenGroup"), myPath, typeof(cManageHiddenGroup).FullName, null);
+        cmdManageHiddenGroup.ToolTip = Ac.Mui.Localization.GetString("menuItemManageHiddenGroupToolTip");
+        ddb.Items.Add(cmdManageHiddenGroup);
+        Command cmdSelectHiddenGroupElSameGroup = new Command(typeof(cSelectHiddenGroupElSameGroup).FullName, Ac.Mui.Localization.GetString("menuItemSelectHiddenGroupElSameGroup"), myPath, typeof(cSelectHiddenGroupElSameGroup).FullName, null);
+        cmdSelectHiddenGroupElSameGroup.ToolTip = Ac.Mui.Localization.GetString("menuItemSelectHiddenGroupElSameGroupToolTip");
+        ddb.Items.Add(cmdSelectHiddenGroupElSameGroup);
+        Command cmdUpdateAllVirtualGroups = new Command(typeof(cUpdateAllVirtualGroups).FullName, Ac.Mui.Localization.GetString("menuItemUpdateAllVirtualGroups"), myPath, typeof(cUpdateAllVirtualGroups).FullName, null);
+        cmdUpdateAllVirtualGroups.ToolTip = Ac.Mui.Localization.GetString("menuItemUpdateAllVirtualGroupsToolTip");
+        ddb.Items.Add(cmdUpdateAllVirtualGroups);
 
         ddb.Items.Add(new Separator());
 
-        Command ci = new Command(typeof(cInsertGravityPoints).FullName, Ac.Mui.Localization.GetString("menuItemInsertGravityPoints"), myPath, typeof(cInsertGravityPoints).FullName, null);
-        ci.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertGravityPointsToolTip");
-        ddb.Items.Add(ci);
+        Command cmdInsertGravityPoints = new Command(typeof(cInsertGravityPoints).FullName, Ac.Mui.Localization.GetString("menuItemInsertGravityPoints"), myPath, typeof(cInsertGravityPoints).FullName, null);
+        cmdInsertGravityPoints.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertGravityPointsToolTip");
+        ddb.Items.Add(cmdInsertGravityPoints);
 
-        Command ci1 = new Command(typeof(cInsertOneGravityPoint).FullName, Ac.Mui.Localization.GetString("menuItemInsertOneGravityPoint"), myPath, typeof(cInsertOneGravityPoint).FullName, null);
-        ci1.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertOneGravityPointToolTip");
-        ddb.Items.Add(ci1);
+        Command cmdInsertOneGravityPoint = new Command(typeof(cInsertOneGravityPoint).FullName, Ac.Mui.Localization.GetString("menuItemInsertOneGravityPoint"), myPath, typeof(cInsertOneGravityPoint).FullName, null);
+        cmdInsertOneGravityPoint.ToolTip = Ac.Mui.Localization.GetString("menuItemInsertOneGravityPointToolTip");
+        ddb.Items.Add(cmdInsertOneGravityPoint);
 
         ddb.Items.Add(new Separator());
         // The partner tools, each section closed by a separator, appear only when this flag is
         // set. Otherwise help follows the gravity-point section directly.
         if (Core.Core.ShowPrivozaMenues)
         {
-            Command cah2w = new Command(typeof(cAttachHangers2Wall).FullName, Ac.Mui.Localization.GetString("menuItemAttachHangers2Wall"), myPath, typeof(cAttachHangers2Wall).FullName, null);
-			cah2w.ToolTip = Ac.Mui.Localization.GetString("menuItemAttachHangers2WallToolTip");
-            cah2w.LongDescription = Ac.Mui.Localization.GetString("menuItemAttachHangers2WallLong");
-            ddb.Items.Add(cah2w);
+            Command cmdAttachHangers2Wall = new Command(typeof(cAttachHangers2Wall).FullName, Ac.Mui.Localization.GetString("menuItemAttachHangers2Wall"), myPath, typeof(cAttachHangers2Wall).FullName, null);
+			cmdAttachHangers2Wall.ToolTip = Ac.Mui.Localization.GetString("menuItemAttachHangers2WallToolTip");
+            cmdAttachHangers2Wall.LongDescription = Ac.Mui.Localization.GetString("menuItemAttachHangers2WallLong");
+            ddb.Items.Add(cmdAttachHangers2Wall);
 
             ddb.Items.Add(new Separator());
 
-            Command cmifc0 = new Command(typeof(cReplaceIfcConfiguration).FullName, Ac.Mui.Localization.GetString("menuItemReplaceIfcConfiguration"), myPath, typeof(cReplaceIfcConfiguration).FullName, null);
-            ddb.Items.Add(cmifc0);
+            Command cmdReplaceIfcConfiguration = new Command(typeof(cReplaceIfcConfiguration).FullName, Ac.Mui.Localization.GetString("menuItemReplaceIfcConfiguration"), myPath, typeof(cReplaceIfcConfiguration).FullName, null);
+            ddb.Items.Add(cmdReplaceIfcConfiguration);
 
-            Command cmifc = new Command(typeof(cReplaceIfcDucts).FullName, Ac.Mui.Localization.GetString("menuItemReplaceIfcDucts"), myPath, typeof(cReplaceIfcDucts).FullName, null);
-            ddb.Items.Add(cmifc);
-            Command cmifc1 = new Command(typeof(cReplaceIfcPipes).FullName, Ac.Mui.Localization.GetString("menuItemReplaceIfcPipes"), myPath, typeof(cReplaceIfcPipes).FullName, null);
-            ddb.Items.Add(cmifc1);
+            Command cmdReplaceIfcDucts = new Command(typeof(cReplaceIfcDucts).FullName, Ac.Mui.Localization.GetString("menuItemReplaceIfcDucts"), myPath, typeof(cReplaceIfcDucts).FullName, null);
+            ddb.Items.Add(cmdReplaceIfcDucts);
+            Command cmdReplaceIfcPipes = new Command(typeof(cReplaceIfcPipes).FullName, Ac.Mui.Localization.GetString("menuItemReplaceIfcPipes"), myPath, typeof(cReplaceIfcPipes).FullName, null);
+            ddb.Items.Add(cmdReplaceIfcPipes);
 
             ddb.Items.Add(new Separator());
-            Command ccas = new Command(typeof(cCreateAssembly).FullName, Ac.Mui.Localization.GetString("menuItemCreateAssembly"), myPath, typeof(cCreateAssembly).FullName, null);
-            ddb.Items.Add(ccas);
+            Command cmdCreateAssembly = new Command(typeof(cCreateAssembly).FullName, Ac.Mui.Localization.GetString("menuItemCreateAssembly"), myPath, typeof(cCreateAssembly).FullName, null);
+            ddb.Items.Add(cmdCreateAssembly);
 
             ddb.Items.Add(new Separator());
         }
