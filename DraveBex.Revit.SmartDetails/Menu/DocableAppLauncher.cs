@@ -182,14 +182,14 @@ namespace DraveBex.Revit.SmartDetails.Menu
             #region Delete
 
             // All delete items share one icon and differ only in their text and tooltip keys.
-            DockableMenuItem cmdDeleteAllInserted = new DockableMenuItem(typeof(cDeleteSmartDetails).FullName, Localization.GetString("cDeleteSmartDetails"), assemblyLocation, typeof(cDeleteSmartDetails).FullName, Resources.DeleteGravityPoint_16x16);
-            cmdDeleteAllInserted.ToolTip = Localization.GetString("cDeleteSmartDetailsTooltip");
+            DockableMenuItem cmdDeleteSmartDetails = new DockableMenuItem(typeof(cDeleteSmartDetails).FullName, Localization.GetString("cDeleteSmartDetails"), assemblyLocation, typeof(cDeleteSmartDetails).FullName, Resources.DeleteGravityPoint_16x16);
+            cmdDeleteSmartDetails.ToolTip = Localization.GetString("cDeleteSmartDetailsTooltip");
 
             DockableMenuItem cmdDeleteBySelected = new DockableMenuItem(typeof(cDeleteBySelected).FullName, Localization.GetString("cDeleteBySelected"), assemblyLocation, typeof(cDeleteBySelected).FullName, Resources.DeleteGravityPoint_16x16);
             cmdDeleteBySelected.ToolTip = Localization.GetString("cDeleteBySelectedTooltip");
 
-            DockableMenuItem cmdDeleteAllSelected = new DockableMenuItem(typeof(cDeleteAllInserted).FullName, Localization.GetString("cDeleteAllInserted"), assemblyLocation, typeof(cDeleteAllInserted).FullName, Resources.DeleteGravityPoint_16x16);
-            cmdDeleteAllSelected.ToolTip = Localization.GetString("cDeleteAllInsertedTooltip");
+            DockableMenuItem cmdDeleteAllInserted = new DockableMenuItem(typeof(cDeleteAllInserted).FullName, Localization.GetString("cDeleteAllInserted"), assemblyLocation, typeof(cDeleteAllInserted).FullName, Resources.DeleteGravityPoint_16x16);
+            cmdDeleteAllInserted.ToolTip = Localization.GetString("cDeleteAllInsertedTooltip");
 
             // Has no tooltip.
             DockableMenuItem cmdDeleteAllDetailsWithoutHost = new DockableMenuItem(typeof(cDeleteAllDetailsWithoutHost).FullName, Localization.GetString("cDeleteAllDetailsWithoutHost"), assemblyLocation, typeof(cDeleteAllDetailsWithoutHost).FullName, Resources.DeleteGravityPoint_16x16);
@@ -197,9 +197,9 @@ namespace DraveBex.Revit.SmartDetails.Menu
             // Falls back to "Delete" when the "labelDelete" key is missing.
             DocableMenuGroup menuGroupDelete = new DocableMenuGroup();
             menuGroupDelete.Definition.Text = Localization.GetString("labelDelete", "Delete");
-            menuGroupDelete.MenuItems.Add(cmdDeleteAllInserted);
+            menuGroupDelete.MenuItems.Add(cmdDeleteSmartDetails);
             menuGroupDelete.MenuItems.Add(cmdDeleteBySelected);
-            menuGroupDelete.MenuItems.Add(cmdDeleteAllSelected);
+            menuGroupDelete.MenuItems.Add(cmdDeleteAllInserted);
             menuGroupDelete.MenuItems.Add(cmdDeleteAllDetailsWithoutHost);
 
             appMenu.MenuGroups.Add(menuGroupDelete);
@@ -210,13 +210,13 @@ namespace DraveBex.Revit.SmartDetails.Menu
             // localized key.
             if (SmartDetailsGlobalSettings.SmartDetailsToolType.IsMepHanges())
             {
-                DockableMenuItem cmdReplaceIfcDuct = new DockableMenuItem(typeof(cReplaceIfcConfiguration).FullName, Localization.GetString("cReplaceIfcConfiguration"), assemblyLocation, typeof(cReplaceIfcConfiguration).FullName);
-                DockableMenuItem cmdReplaceIfcConfiguration = new DockableMenuItem(typeof(cReplaceIfcDucts).FullName, Localization.GetString("cReplaceIfcDucts"), assemblyLocation, typeof(cReplaceIfcDucts).FullName);
+                DockableMenuItem cmdReplaceIfcConfiguration = new DockableMenuItem(typeof(cReplaceIfcConfiguration).FullName, Localization.GetString("cReplaceIfcConfiguration"), assemblyLocation, typeof(cReplaceIfcConfiguration).FullName);
+                DockableMenuItem cmdReplaceIfcDucts = new DockableMenuItem(typeof(cReplaceIfcDucts).FullName, Localization.GetString("cReplaceIfcDucts"), assemblyLocation, typeof(cReplaceIfcDucts).FullName);
                 DockableMenuItem cmdReplaceIfcPipe = new DockableMenuItem(typeof(cReplaceIfcPipes).FullName, Localization.GetString("cReplaceIfcPipes"), assemblyLocation, typeof(cReplaceIfcPipes).FullName);
                 DocableMenuGroup menuGroupIFC = new DocableMenuGroup();
                 menuGroupIFC.Definition.Text = "IFC";
-                menuGroupIFC.MenuItems.Add(cmdReplaceIfcDuct);
                 menuGroupIFC.MenuItems.Add(cmdReplaceIfcConfiguration);
+                menuGroupIFC.MenuItems.Add(cmdReplaceIfcDucts);
                 menuGroupIFC.MenuItems.Add(cmdReplaceIfcPipe);
                 appMenu.MenuGroups.Add(menuGroupIFC);
             }
