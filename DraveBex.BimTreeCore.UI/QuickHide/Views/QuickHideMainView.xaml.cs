@@ -24,7 +24,7 @@ public partial class QuickHideMainView : Page, IDockablePaneProvider
 		// With no parent view the model starts at once; otherwise it waits for the Loaded handler.
 		if (bimModel.ParentView == null)
 		{
-			((QuickHideRepresenterModel)this.DataContext).ViewLoaded();
+			bimModel.ViewLoaded();
 		}
 	}
 
